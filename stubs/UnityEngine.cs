@@ -59,12 +59,12 @@ namespace UnityEngine
         {
             foreach (GameObject gameObject in scene.ToArray())
             {
+                if (!gameObject.activeSelf)
+                {
+                    continue;
+                }
                 foreach (MonoBehaviour script in gameObject.components)
                 {
-                    if (!gameObject.activeSelf)
-                    {
-                        break;
-                    }
                     if (!script.started)
                     {
                         script.started = true;

@@ -15,8 +15,8 @@ public class FSM : MonoBehaviour
     public bool ifearly = false; //是否触发早了的事件
     public bool iflate = false;  //是否触发晚点了的事件
 
-    private GameObject button1;
-    private GameObject button2;
+    private GameObject early_button;
+    private GameObject late_button;
     private GameObject my_event; //获取满足条件的事件图片
 
     public enum Status //定义状态
@@ -59,8 +59,8 @@ public class FSM : MonoBehaviour
     private void Time_watch()
     {
         state_text.text = "看时间";
-        button1.SetActive(true);
-        button2.SetActive(true);
+        early_button.SetActive(true);
+        late_button.SetActive(true);
     }
 
     private void Game()
@@ -76,12 +76,12 @@ public class FSM : MonoBehaviour
         my_event = GameObject.Find("Event");
         event_text = my_event.GetComponent<Text>();
 
-        button1 = GameObject.Find("IfEarly");
-        button2 = GameObject.Find("IfLate");
+        early_button = GameObject.Find("IfEarly");
+        late_button = GameObject.Find("IfLate");
         
         my_event.SetActive(false); //一开始还不需要显示这两个东西
-        button1.SetActive(false);
-        button2.SetActive(false);
+        early_button.SetActive(false);
+        late_button.SetActive(false);
     }
 
     private void Update()
